@@ -1,0 +1,7 @@
+using System;
+
+[Serializable]
+public class FloatRange {
+	public float min;
+	public float max;
+}
