@@ -25,10 +25,9 @@ public class BatControl : MonoBehaviour {
 	void Update () {
 		if (Input.touchCount>0) {
 			inputPosition=(Vector3)Input.GetTouch(0).position;
+			// Only a new touch is converted, so the bat keeps heading for the last touched point.
+			inputPosition=mainCam.ScreenToWorldPoint(inputPosition);
 		}
-		// This runs every frame, even with no touch, so the last stored point is converted again
-		// on each frame.
-		inputPosition=mainCam.ScreenToWorldPoint(inputPosition);
 
 		Vector3 direction=(inputPosition-controlObject.transform.position);
 		direction.z=0f;

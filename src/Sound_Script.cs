@@ -16,10 +16,10 @@ public class Sound_Script : MonoBehaviour {
 		sound = GameObject.FindGameObjectsWithTag ("Sound");
 		
 		for (int i=0; i < sound.Length; i++) { 
-			// Each pass after the first destroys the last object found, so in effect only the
-			// first tagged object is kept.
+			// Each pass after the first destroys that object, so only the first tagged object is
+			// kept.
 			if (i > 0) { 
-				Destroy (sound[sound.Length-1]);
+				Destroy (sound[i]);
 			} 
 		} 
 		// The music object is removed in scenes whose names match these patterns. Everywhere else

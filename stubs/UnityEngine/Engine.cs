@@ -12,9 +12,13 @@ namespace UnityEngine {
 		internal static string pendingLevel;
 		internal static readonly List<(MonoBehaviour behaviour, string method, float next, float rate)> repeating = new List<(MonoBehaviour, string, float, float)>();
 
+		// As a new launch: the objects of the last one are gone.
 		public static void Reset () {
-			objects.Clear();
+			foreach (GameObject g in objects.ToArray()) {
+				Object.Destroy(g);
+			}
 			repeating.Clear();
+			Input.axes.Clear();
 			quit = false;
 			pendingLevel = null;
 			Time.time = 0;
