@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -55,7 +56,7 @@ public class ChallengeTests {
 
 	[Fact]
 	public void InterstitialShowsOnTheFirstAndThirdGameOver () {
-		var log = Play.Start("key", "load ChallengeMode");
+		StringWriter log = Play.Start("key", "load ChallengeMode");
 		int[] shown = new int[3];
 		for (int i = 0; i < 3; i++) {
 			Play.Run("hit 0", "tap");
