@@ -137,7 +137,7 @@ public class GameChallenge : MonoBehaviour {
 			panel.runs.text = gamePanel.runs.text;
 			panel.balls.text = gamePanel.balls.text;
 			int totalScore = Mathf.RoundToInt((float)data.runs);
-			panel.totalScore.text = ""+PlayerPrefs.GetInt("Target",0);
+			panel.totalScore.text = totalScore.ToString();
 		}
 	}
 	

@@ -151,6 +151,10 @@ public class GameWorldCup : MonoBehaviour {
 			AudioSource.PlayClipAtPoint(howzat, Vector3.zero);
 			Over = true;
 			ShowGameOverPanel();
+		} else if (data.balls<1&&!winMenu.active) {
+			// The last of the 50 balls has been played short of the target, so the innings ends.
+			Over = true;
+			ShowGameOverPanel();
 		}
 	}
 } 

@@ -14,9 +14,9 @@ public class ChallengeTests {
 	}
 
 	[Fact]
-	public void OutWithoutAWinShowsTheTarget () {
+	public void OutWithoutAWinShowsTheRuns () {
 		Play.Start("pref Target 25", "key", "load ChallengeMode", "hit 4", "hit 0");
-		Assert.Equal("25", Play.Text("Over Total"));
+		Assert.Equal("4", Play.Text("Over Total"));
 	}
 
 	// The shortest run of hits that wins the level, then one that does not.
