@@ -128,7 +128,7 @@ public static class Host {
 		if (scene == "Menu") {
 			GameObject menu = Make("Menu");
 			menu.AddComponent<Menu>();
-			menu.AddComponent<mnb>();
+			menu.AddComponent<AndroidAd>();
 		}
 		if (scene == "Menu" || scene == "SceneSelection") {
 			Make("Music", null, "Sound").AddComponent<Sound_Script>();

@@ -1,7 +1,7 @@
 using UnityEngine;
 
-public class mnb : MonoBehaviour {
-static public AndroidJavaClass adjav = null;
+public class AndroidAd : MonoBehaviour {
+static public AndroidJavaClass mainActivity = null;
 	public static int count;
 	// Use this for initialization
 	void Start () {
@@ -9,8 +9,8 @@ static public AndroidJavaClass adjav = null;
 		// The Java call is only made on Android, where the named activity class has to exist.
 		if (Application.platform == RuntimePlatform.Android) {
 
-			adjav = new AndroidJavaClass("com.ds.dShooter.MainActivity");
-			adjav.CallStatic ("showAd");
+			mainActivity = new AndroidJavaClass("com.ds.dShooter.MainActivity");
+			mainActivity.CallStatic ("showAd");
 		}
 
 	}
