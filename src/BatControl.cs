@@ -24,7 +24,7 @@ public class BatControl : MonoBehaviour {
 	}
 	void Update () {
 		if (Input.touchCount>0) {
-			inputPosition=(Vector3)Input.GetTouch(0).position;
+			inputPosition=Input.GetTouch(0).position;
 			// Only a new touch is converted, so the bat keeps heading for the last touched point.
 			inputPosition=mainCam.ScreenToWorldPoint(inputPosition);
 		}

@@ -117,7 +117,7 @@ public class Game : MonoBehaviour {
 		panel.strikeRate.text = gamePanel.strikeRate.text;
 		// The total is simply the run count. The check below only raises the stored high score and
 		// never lowers it.
-		int totalScore = Mathf.RoundToInt((float)data.runs);
+		int totalScore = Mathf.RoundToInt(data.runs);
 		panel.totalScore.text = totalScore.ToString();
 		int highScore = PlayerPrefs.GetInt("High Score", 0);
 		if (totalScore > highScore) {
@@ -145,7 +145,7 @@ public class Game : MonoBehaviour {
 			
 			// The divisor is the number of balls thrown, which is at least 1 once a ball is in
 			// play. For example, 10 runs off 4 balls gives "2.50".
-			float strikeRate = (float)data.runs / (float)data.balls;
+			float strikeRate = (float)data.runs / data.balls;
 			
 			gamePanel.runs.text = data.runs.ToString();
 			gamePanel.strikeRate.text = strikeRate.ToString("#0.00");

@@ -136,7 +136,7 @@ public class GameChallenge : MonoBehaviour {
 			panel.controller.transform.position = panel.visiblePosition;
 			panel.runs.text = gamePanel.runs.text;
 			panel.balls.text = gamePanel.balls.text;
-			int totalScore = Mathf.RoundToInt((float)data.runs);
+			int totalScore = Mathf.RoundToInt(data.runs);
 			panel.totalScore.text = totalScore.ToString();
 		}
 	}
@@ -154,8 +154,6 @@ public class GameChallenge : MonoBehaviour {
 			AudioSource.PlayClipAtPoint(soundForScore[value], Vector3.zero);
 			
 			instance.data.runs += value;
-			
-			float strikeRate = (float)data.runs / (float)data.balls;
 			
 		} 
 		if (value < 1&&!winMenu.active) {

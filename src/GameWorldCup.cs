@@ -102,8 +102,7 @@ public class GameWorldCup : MonoBehaviour {
 	}
 	
 	public static void AddThrownBall (Rigidbody2D ball) {
-		// Balls count down here, unlike the other modes, so the ratio computed later divides runs
-		// by balls remaining.
+		// Balls count down here, unlike the other modes.
 		instance.data.balls--;
 		instance.playballs.Add(ball);
 	}
@@ -121,7 +120,6 @@ public class GameWorldCup : MonoBehaviour {
 			panel.controller.transform.position = panel.visiblePosition;
 			panel.runs.text = gamePanel.runs.text;
 			panel.balls.text = gamePanel.balls.text;
-			int totalScore = Mathf.RoundToInt((float)data.runs);
 			panel.totalScore.text = ""+PlayerPrefs.GetInt("Target",0);
 		}
 	}
@@ -135,8 +133,6 @@ public class GameWorldCup : MonoBehaviour {
 			AudioSource.PlayClipAtPoint(soundForScore[value], Vector3.zero);
 			
 			data.runs += value;
-			
-			float strikeRate = (float)data.runs / (float)data.balls;
 			
 			gamePanel.runs.text = data.runs.ToString();
 			// A target of 0, the default when no Target is stored, is already met by the first
