@@ -18,7 +18,7 @@ public class GameWorldCup : MonoBehaviour {
 	/// This counter is separate from the one in challenge mode, so each mode alternates its ads on
 	/// its own.
 	/// </summary>
-	static int adcount1=0;
+	static int adcount=0;
 	void Start () {
 		GameObject.Find ("Main Camera").SendMessage("IntializeADS");
 		instance = this;
@@ -109,11 +109,11 @@ public class GameWorldCup : MonoBehaviour {
 	
 	void ShowGameOverPanel () {
 		if (!winMenu.active) {
-			if(adcount1%2==0)
+			if(adcount%2==0)
 			{
 				GameObject.Find("Main Camera").SendMessage("ShowInterstitial");
 			}
-			adcount1++;
+			adcount++;
 			canClickToRestart = true;
 	
 			GameOverPanel panel = gameOverPanel;

@@ -15,7 +15,7 @@ static class Play {
 		PlayerPrefs.DeleteAll();
 		// A new launch: each mode's ad counter starts at 0.
 		typeof(GameChallenge).GetField("adcount", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0);
-		typeof(GameWorldCup).GetField("adcount1", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0);
+		typeof(GameWorldCup).GetField("adcount", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0);
 		Host.Start();
 		Run(commands);
 		return log;
